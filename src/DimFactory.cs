@@ -52,6 +52,36 @@ namespace com.minonex.dim.factory
 			}
 			return reader;
 		}
+		
+		/// <summary>
+		/// Loads the whole document and closes the reader; read and file errors become
+		/// DimParseException.
+		/// </summary>
+		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
+		private static System.Xml.XmlDocument loadDocument(System.String inputPath, bool validate, DimFactory.DimValidationEventHandler handler)
+		{
+			System.Xml.XmlReader reader = null;
+			try
+			{
+				reader = createDimXmlReader(new System.IO.FileInfo(inputPath), validate, handler);
+				System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+				document.Load(reader);
+				return document;
+			}
+			catch (System.Xml.XmlException e)
+			{
+				throw new DimParseException(e.Message);
+			}
+			catch (System.IO.IOException e)
+			{
+				throw new DimParseException(e.Message);
+			}
+			finally
+			{
+				if (reader != null)
+					reader.Close();
+			}
+		}
 		[JavaFlags(4)]
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
 		public override void validateDimInternal(System.String inputPath)

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using com.ms.vjsharp.cor;
+namespace com.minonex.dim.factory
+{
+	[ComVisible(false)]
+	[JavaFlags(32)]
+	public class DimParseException : System.Exception
+	{
+		public DimParseException(System.String message) : base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace com.minonex.dim.factory
+{
+	public interface IDimXmlTextWriter
+	{
+	}
+}
