@@ -35,9 +35,9 @@ namespace com.minonex.dim.factory
 				System.Xml.Schema.XmlSchemaCollection schemaCollection = new System.Xml.Schema.XmlSchemaCollection();
 				schemaCollection.Add(dimSchema);
 				System.Xml.XmlValidatingReader validatingReader = new System.Xml.XmlValidatingReader(reader);
-				// The validating reader has its own resolver, so it is also set to null; otherwise
-				// external references could still be resolved while validating.
-				validatingReader.XmlResolver = null;
+				// The validating reader has its own resolver. A null one would also keep the schemas
+				// below from being applied, so it gets one that refuses every external reference.
+				validatingReader.XmlResolver = System.Xml.XmlResolver.ThrowingResolver;
 				// If no handler is attached, XmlValidatingReader throws an exception on the first
 				// schema error instead of reporting it.
 				if (validationHandler != null)
