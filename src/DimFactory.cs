@@ -102,9 +102,7 @@ namespace com.minonex.dim.factory
 			System.String nodeName = root.LocalName;
 			// The local name is compared, so a prefixed root such as x:DIM also passes. The
 			// comparison is ordinal and case-sensitive.
-			if (!System.String.
-
-	Equals(nodeName, "DIM"))
+			if (!System.String.Equals(nodeName, "DIM"))
 			{
 				// The actual root name is passed in so the message can show it.
 				System.String msg =
@@ -133,9 +131,7 @@ namespace com.minonex.dim.factory
 			public virtual void  onValidationEvent(System.Object sender, System.Xml.Schema.ValidationEventArgs args)
 			{
 				int severity;
-				if (System.String.
-
-	Equals(args.Severity, Enum.ToObject(typeof(System.Xml.Schema.XmlSeverityType), XmlSeverityType.Error)))
+				if (args.Severity == XmlSeverityType.Error)
 					severity = 0;
 				else
 					severity = 1;
