@@ -42,8 +42,7 @@ namespace com.minonex.dim.factory
 				// schema error instead of reporting it.
 				if (validationHandler != null)
 				{
-					System.Xml.Schema.ValidationEventHandler vHandler = new System.Xml.Schema.ValidationEventHandler(validationHandler.onValidationEvent);
-					validatingReader.ValidationEventHandler += vHandler;
+					validatingReader.ValidationEventHandler += validationHandler.onValidationEvent;
 				}
 				// The schema has to be added before reading starts; schemas added once reading has
 				// begun are not applied.
@@ -105,9 +104,7 @@ namespace com.minonex.dim.factory
 			if (!System.String.Equals(nodeName, "DIM"))
 			{
 				// The actual root name is passed in so the message can show it.
-				System.String msg =
-					LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.unexpectedXmlRoot", new System.String[]{nodeName});
-				throw new DimParseException(msg);
+				throw new DimParseException(LocalizedStringResolver.resolve("com.minonex.dim.i18n.DimResources", "parseError.unexpectedXmlRoot", new System.String[]{nodeName}));
 			}
 			return DeveloperInstallationManifestImpl.parse(new DimXmlNodeImpl(root));
 		}
