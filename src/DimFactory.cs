@@ -21,7 +21,7 @@ namespace com.minonex.dim.factory
 		/// reader and the stream under it.
 		/// </summary>
 		[JavaThrownExceptions("1;com/minonex/dim/factory/DimParseException;")]
-		private static System.Xml.XmlReader  createDimXmlReader(System.IO.FileInfo inputFile, bool validate, DimFactory.DimValidationEventHandler validationHandler)
+		private static System.Xml.XmlReader createDimXmlReader(System.IO.FileInfo inputFile, bool validate, DimFactory.DimValidationEventHandler validationHandler)
 		{
 			System.IO.Stream inputStream = inputFile.OpenRead();
 			System.Xml.XmlTextReader textReader = new System.Xml.XmlTextReader(inputStream);
@@ -125,7 +125,7 @@ namespace com.minonex.dim.factory
 			/// Errors map to severity 0 and everything else, meaning warnings, maps to 1.
 			/// </summary>
 			[JavaFlags(4)]
-			public virtual void  onValidationEvent(System.Object sender, System.Xml.Schema.ValidationEventArgs args)
+			public virtual void onValidationEvent(System.Object sender, System.Xml.Schema.ValidationEventArgs args)
 			{
 				int severity;
 				if (args.Severity == XmlSeverityType.Error)
@@ -135,8 +135,8 @@ namespace com.minonex.dim.factory
 				System.String message = args.Message;
 				XmlSchemaException exc = args.Exception;
 				// When the event carries no schema exception, the position is reported as -1, -1.
-				int lineNumber = - 1;
-				int columnNumber = - 1;
+				int lineNumber = -1;
+				int columnNumber = -1;
 				if (exc != null)
 				{
 					lineNumber = exc.LineNumber;

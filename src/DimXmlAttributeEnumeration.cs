@@ -35,7 +35,7 @@ namespace com.minonex.dim.factory
 				throw new NoSuchElementException();
 			// The index only moves forward after a successful check, so calling past the end
 			// throws NoSuchElementException.
-			return new DimXmlAttributeImpl((XmlAttribute) attribs.Item((next++)));
+			return new DimXmlAttributeImpl((XmlAttribute) attribs.Item(next++));
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace com.minonex.dim.factory
 		{
 			if (!hasMoreElements())
 				throw new NoSuchElementException();
-			return new DimXmlNodeImpl(nodes.Item((next++)));
+			return new DimXmlNodeImpl(nodes.Item(next++));
 		}
 	}
 }
