@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using java.io;
-using java.lang;
 using com.ms.vjsharp.cor;
 using System.Xml.Schema;
 using System.Xml;

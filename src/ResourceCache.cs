@@ -2,8 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using com.ms.vjsharp.cor;
-using java.io;
-using java.net;
 namespace com.minonex.dim.factory
 {
 	[ComVisible(false)]
